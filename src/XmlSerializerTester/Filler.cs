@@ -1,0 +1,89 @@
+using XmlSerialization;
+
+namespace XmlSerializerTester {
+    /// <summary>
+    /// Filler - запонення об'єктів
+    /// </summary>
+    class Filler {
+        /// <summary>
+        /// Sets both properties of the plain class, so the list shows it with values although it
+        /// carries no serialization attributes.
+        /// </summary>
+        public static void Fill0(NotSerializableClass toFill) {
+            toFill.ValueInt = 10;
+            toFill.ValueString = "SerializableStruct ValueString";
+        }
+
+        /// <summary>
+        /// Shared by Fill2, so a Student gets the same name and age as the Person.
+        /// </summary>
+        public static void Fill1(Person toFill) {
+            toFill.FirstName = "Mark";
+            toFill.LastName = "Red";
+            toFill.Age = 31;
+        }
+
+        public static void Fill2(Student toFill) {
+            Fill1(toFill);
+            toFill.Subject = "Economy";
+        }
+
+        /// <summary>
+        /// The struct arrives as a copy, so only that copy gets the new Value.
+        /// </summary>
+        public static void Fill3(SerializableStruct toFill) {
+            toFill.Value = "SerializableStruct Value";
+        }
+
+        public static void Fill4(Department toFill) {
+            toFill.Name = "Researching";
+        }
+
+        /// <summary>
+        /// University's constructor already adds three departments and three persons. This method
+        /// adds one more department and three students, giving 4 departments and 6 entries in
+        /// Persons.
+        /// </summary>
+        public static void Fill5(University toFill) {
+            {
+                Department department = new Department();
+                department.Name = "Department 1";
+                toFill.Add(department);
+            }
+
+            for (int i = 0; i < 3; i++) {
+                Person person = new Person();
+                person.FirstName = "First Name " + i.ToString();
+                person.LastName = "Last Name " + i.ToString();
+                person.Age = i;
+                
+                Student student = new Student();
+                student.FirstName = "First Name " + i.ToString();
+                student.LastName = "Last Name " + i.ToString();
+                student.Age = i;
+                student.Subject = "Subject " + i.ToString();
+                toFill.Persons.Add(student);
+            }
+        }
+
+        /// <summary>
+        /// Mixes a boxed int, a string and a Person in one untyped list.
+        /// </summary>
+        public static void Fill6(ArrayListEx toFill) {
+            toFill.Add(10);
+            toFill.Add("String");
+            Person person = new Person();
+            Fill1(person);
+            toFill.Add(person);
+        }
+
+        /// <summary>
+        /// The nested University also goes through Fill5, so it holds 4 departments and 6 persons.
+        /// </summary>
+        public static void Fill7(ListEx<University> toFill) {
+            University university = new University();
+            Fill5(university);
+            toFill.Add(university);
+        }
+    }
+}
