@@ -29,9 +29,9 @@ namespace XmlSerializerTester {
         }
 
         /// <summary>
-        /// The struct arrives as a copy, so only that copy gets the new Value.
+        /// The struct is passed by reference, so the caller's copy gets the new Value.
         /// </summary>
-        public static void Fill3(SerializableStruct toFill) {
+        public static void Fill3(ref SerializableStruct toFill) {
             toFill.Value = "SerializableStruct Value";
         }
 

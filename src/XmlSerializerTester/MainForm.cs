@@ -9,8 +9,8 @@ using XmlSerialization;
 namespace XmlSerializerTester {
     public partial class MainForm : Form {
         /// <summary>
-        /// Each sample object is wrapped and listed before it is filled. Class instances are shared
-        /// by reference, so the later fills still show in the list.
+        /// Each class instance is wrapped and listed before it is filled. Class instances are shared
+        /// by reference, so the later fills still show in the list; the struct is filled first.
         /// </summary>
         public MainForm() {
             InitializeComponent();
@@ -23,8 +23,9 @@ namespace XmlSerializerTester {
             NotSerializableClass notSerializableClass = new NotSerializableClass();
             ArrayListEx arrayListEx = new ArrayListEx();
             // Boxed into ObjectSupport below, so the listed item is a separate copy from this
-            // local.
+            // local; it is filled before that.
             SerializableStruct serializableStruct = new SerializableStruct();
+            Filler.Fill3(ref serializableStruct);
 
             ListEx<University> listEx = new ListEx<University>();
 
@@ -51,7 +52,6 @@ namespace XmlSerializerTester {
             Filler.Fill0(notSerializableClass);
             Filler.Fill1(person);
             Filler.Fill2(student);
-            Filler.Fill3(serializableStruct);
             Filler.Fill4(department);
             Filler.Fill5(university);
             Filler.Fill6(arrayListEx);

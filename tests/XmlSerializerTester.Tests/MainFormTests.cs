@@ -2,6 +2,8 @@ using System.Windows.Forms;
 
 using Globe.Xml.Serialization;
 
+using XmlSerialization;
+
 using Xunit;
 
 namespace XmlSerializerTester.Tests {
@@ -28,6 +30,9 @@ namespace XmlSerializerTester.Tests {
                     Assert.Equal((list.Items[i] as ObjectSupport).Data.GetType(), info.Type);
                     Assert.Equal("Type: " + expected[i], help.Items[0]);
                 }
+
+                // The listed struct is a boxed copy, so it must have been filled before it was listed.
+                Assert.Equal("SerializableStruct Value", ((SerializableStruct)(list.Items[4] as ObjectSupport).Data).Value);
             }
         }
     }
