@@ -9,33 +9,33 @@ namespace XmlSerializerTester {
         /// Sets both properties of the plain class, so the list shows it with values although it
         /// carries no serialization attributes.
         /// </summary>
-        public static void Fill0(NotSerializableClass toFill) {
+        public static void FillNotSerializableClass(NotSerializableClass toFill) {
             toFill.ValueInt = 10;
             toFill.ValueString = "SerializableStruct ValueString";
         }
 
         /// <summary>
-        /// Shared by Fill2, so a Student gets the same name and age as the Person.
+        /// Shared by FillStudent, so a Student gets the same name and age as the Person.
         /// </summary>
-        public static void Fill1(Person toFill) {
+        public static void FillPerson(Person toFill) {
             toFill.FirstName = "Mark";
             toFill.LastName = "Red";
             toFill.Age = 31;
         }
 
-        public static void Fill2(Student toFill) {
-            Fill1(toFill);
+        public static void FillStudent(Student toFill) {
+            FillPerson(toFill);
             toFill.Subject = "Economy";
         }
 
         /// <summary>
         /// The struct is passed by reference, so the caller's copy gets the new Value.
         /// </summary>
-        public static void Fill3(ref SerializableStruct toFill) {
+        public static void FillSerializableStruct(ref SerializableStruct toFill) {
             toFill.Value = "SerializableStruct Value";
         }
 
-        public static void Fill4(Department toFill) {
+        public static void FillDepartment(Department toFill) {
             toFill.Name = "Researching";
         }
 
@@ -44,7 +44,7 @@ namespace XmlSerializerTester {
         /// adds one more department and three students, giving 4 departments and 6 entries in
         /// Persons.
         /// </summary>
-        public static void Fill5(University toFill) {
+        public static void FillUniversity(University toFill) {
             {
                 Department department = new Department();
                 department.Name = "Department 1";
@@ -69,20 +69,21 @@ namespace XmlSerializerTester {
         /// <summary>
         /// Mixes a boxed int, a string and a Person in one untyped list.
         /// </summary>
-        public static void Fill6(ArrayListEx toFill) {
+        public static void FillArrayListEx(ArrayListEx toFill) {
             toFill.Add(10);
             toFill.Add("String");
             Person person = new Person();
-            Fill1(person);
+            FillPerson(person);
             toFill.Add(person);
         }
 
         /// <summary>
-        /// The nested University also goes through Fill5, so it holds 4 departments and 6 persons.
+        /// The nested University also goes through FillUniversity, so it holds 4 departments and 6
+        /// persons.
         /// </summary>
-        public static void Fill7(ListEx<University> toFill) {
+        public static void FillListEx(ListEx<University> toFill) {
             University university = new University();
-            Fill5(university);
+            FillUniversity(university);
             toFill.Add(university);
         }
     }

@@ -25,7 +25,7 @@ namespace XmlSerializerTester {
             // Boxed into ObjectSupport below, so the listed item is a separate copy from this
             // local; it is filled before that.
             SerializableStruct serializableStruct = new SerializableStruct();
-            Filler.Fill3(ref serializableStruct);
+            Filler.FillSerializableStruct(ref serializableStruct);
 
             ListEx<University> listEx = new ListEx<University>();
 
@@ -49,13 +49,13 @@ namespace XmlSerializerTester {
             _listAssembly.Items.Add(osArrayListEx);
             _listAssembly.Items.Add(osListEx);
 
-            Filler.Fill0(notSerializableClass);
-            Filler.Fill1(person);
-            Filler.Fill2(student);
-            Filler.Fill4(department);
-            Filler.Fill5(university);
-            Filler.Fill6(arrayListEx);
-            Filler.Fill7(listEx);
+            Filler.FillNotSerializableClass(notSerializableClass);
+            Filler.FillPerson(person);
+            Filler.FillStudent(student);
+            Filler.FillDepartment(department);
+            Filler.FillUniversity(university);
+            Filler.FillArrayListEx(arrayListEx);
+            Filler.FillListEx(listEx);
         }
 
         private void _fileLoadXml_Click(object sender, EventArgs e) {

@@ -36,7 +36,7 @@ namespace XmlSerializerTester.Tests {
         [Fact]
         public void SaveWritesTheObjectUnderItsNameAndType() {
             University university = new University();
-            Filler.Fill5(university);
+            Filler.FillUniversity(university);
 
             XmlDocument document = new XmlDocument();
             document.Load(Save(university));
@@ -58,7 +58,7 @@ namespace XmlSerializerTester.Tests {
         [Fact]
         public void SaveOfAnUnmarkedClassThrowsAndWritesNoFile() {
             NotSerializableClass data = new NotSerializableClass();
-            Filler.Fill0(data);
+            Filler.FillNotSerializableClass(data);
             string fileName = NewFileName();
 
             Assert.Throws<XmlSerializationException>(delegate { new Serializer().Serialize(fileName, data); });
@@ -68,7 +68,7 @@ namespace XmlSerializerTester.Tests {
         [Fact]
         public void LoadRebuildsTheUniversityWithOnlyTheFilesItems() {
             University saved = new University();
-            Filler.Fill5(saved);
+            Filler.FillUniversity(saved);
 
             University loaded = Load(Save(saved)) as University;
 
@@ -85,7 +85,7 @@ namespace XmlSerializerTester.Tests {
         [Fact]
         public void LoadRebuildsEachItemOfTheArrayListWithItsOwnType() {
             ArrayListEx saved = new ArrayListEx();
-            Filler.Fill6(saved);
+            Filler.FillArrayListEx(saved);
 
             ArrayListEx loaded = Load(Save(saved)) as ArrayListEx;
 
@@ -99,7 +99,7 @@ namespace XmlSerializerTester.Tests {
         [Fact]
         public void LoadRebuildsTheGenericListWithItsItemsAndMembers() {
             ListEx<University> saved = new ListEx<University>();
-            Filler.Fill7(saved);
+            Filler.FillListEx(saved);
             string fileName = Save(saved);
             File.WriteAllText(fileName, File.ReadAllText(fileName).Replace(">String test<", ">Loaded test<"));
 
