@@ -52,11 +52,6 @@ namespace XmlSerializerTester {
             }
 
             for (int i = 0; i < 3; i++) {
-                Person person = new Person();
-                person.FirstName = "First Name " + i.ToString();
-                person.LastName = "Last Name " + i.ToString();
-                person.Age = i;
-                
                 Student student = new Student();
                 student.FirstName = "First Name " + i.ToString();
                 student.LastName = "Last Name " + i.ToString();
